@@ -49,22 +49,27 @@ namespace DAT_Control_System
 			// The static SetNeededDb flag is raised before DbOpen and lowered only after DbClose,
 			// so it stays set for the whole read.
 			dbClass.SetNeededDb = true;
-			db.DbOpen();
-			MySqlDataReader myReader = cmd.ExecuteReader();
-
-			while (myReader.Read())
+			try
 			{
-				msg.Add("----------");
-				msg.Add("Nummerplade: " + myReader["plate"]);
-				msg.Add("Model: " + myReader["model"]);
-				msg.Add("Farve: " + myReader["color"]);
-				// The blank line separates each vehicle block from the dashed line that opens the
-				// next one.
-				msg.Add("");
+				db.DbOpen();
+				MySqlDataReader myReader = cmd.ExecuteReader();
+
+				while (myReader.Read())
+				{
+					msg.Add("----------");
+					msg.Add("Nummerplade: " + myReader["plate"]);
+					msg.Add("Model: " + myReader["model"]);
+					msg.Add("Farve: " + myReader["color"]);
+					// The blank line separates each vehicle block from the dashed line that opens the
+					// next one.
+					msg.Add("");
+				}
 			}
-			
-			db.DbClose();
-			dbClass.SetNeededDb = false;
+			finally
+			{
+				db.DbClose();
+				dbClass.SetNeededDb = false;
+			}
 
 			// With no wanted rows, only the header line is returned.
 			string msgx = String.Join(Environment.NewLine, msg);
@@ -79,21 +84,26 @@ namespace DAT_Control_System
 			string qString = "SELECT * FROM personReg WHERE wanted = 1";
 			MySqlCommand cmd = new MySqlCommand(qString, db.connectDb);
 			dbClass.SetNeededDb = true;
-			db.DbOpen();
-			MySqlDataReader myReader = cmd.ExecuteReader();
-
-			while (myReader.Read())
+			try
 			{
-				msg.Add("----------");
-				msg.Add("CPR: " + myReader["CPR"]);
-				// A DBNull column concatenates as an empty string, so a missing first name still
-				// leaves the separating space.
-				msg.Add("Navn: " + myReader["firstname"] + " " + myReader["lastname"]);
-				msg.Add("");
-			}
+				db.DbOpen();
+				MySqlDataReader myReader = cmd.ExecuteReader();
 
-			db.DbClose();
-			dbClass.SetNeededDb = false;
+				while (myReader.Read())
+				{
+					msg.Add("----------");
+					msg.Add("CPR: " + myReader["CPR"]);
+					// A DBNull column concatenates as an empty string, so a missing first name still
+					// leaves the separating space.
+					msg.Add("Navn: " + myReader["firstname"] + " " + myReader["lastname"]);
+					msg.Add("");
+				}
+			}
+			finally
+			{
+				db.DbClose();
+				dbClass.SetNeededDb = false;
+			}
 
 			string msgx = String.Join(Environment.NewLine, msg);
 			return msgx;
