@@ -72,8 +72,7 @@ namespace DAT_Control_System
 			}
 
 			// With no wanted rows, only the header line is returned.
-			string msgx = String.Join(Environment.NewLine, msg);
-			return msgx;
+			return String.Join(Environment.NewLine, msg);
 		}
 
 		private string GetWantedPersons()
@@ -105,8 +104,7 @@ namespace DAT_Control_System
 				dbClass.SetNeededDb = false;
 			}
 
-			string msgx = String.Join(Environment.NewLine, msg);
-			return msgx;
+			return String.Join(Environment.NewLine, msg);
 		}
 
 		/// <summary>
